@@ -136,8 +136,6 @@ namespace ClassGenerator {
       // Closes the generated class and namespace.
       appendAndApeendline("}");
       appendAndApeendline("}");
-      // This third brace has no matching opening line in the generated text.
-      appendAndApeendline("}");
       SaveFileDialog sfd = new SaveFileDialog();
       sfd.DefaultExt = "cs";
       sfd.FileName = classNameTextBox.Text;
@@ -269,7 +267,8 @@ namespace ClassGenerator {
           if (i < Variables.Items.Count - 1)
             appendAndApeendline(" &&  ");
         }
-        builder.Append(";");
+        appendAndApeendline(";");
+        appendAndApeendline("}");
       }
     }
 

@@ -111,6 +111,13 @@ namespace ClassGenerator.Tests {
         Assert.Equal(text.Count(c => c == '{'), text.Count(c => c == '}'));
         Assert.Equal(new object[] { "Id\tint" }, Rows(form));
         Assert.Equal("", Field<TextBox>(form, "classNameTextBox").Text);
+
+        Field<CheckBox>(form, "EqualsCheckBox").Checked = false;
+        AddProperty(form, "age", "int");
+        Generate(form, "Dog", "Zoo");
+        text = File.ReadAllText(Path.Combine(directory, "Dog.cs"));
+        Assert.DoesNotContain("Equals(object obj)", text);
+        Assert.Equal(text.Count(c => c == '{'), text.Count(c => c == '}'));
       }
     }
 
