@@ -57,7 +57,7 @@ namespace ClassGenerator {
     }
 
     private string FirstToUpper(String s) {
-      // Throws on an empty string, so pressing Return with no variable name fails here.
+      // Throws on an empty string; variableType_KeyDown calls it only with a variable name.
       return s[0].ToString().ToUpper() + s.Substring(1);
     }
 
@@ -74,7 +74,7 @@ namespace ClassGenerator {
     private void variableType_KeyDown(object sender, KeyEventArgs e) {
       // KeyDown and KeyPressed both handle Return in the type box, so one press can add the
       // variable twice.
-      if (e.KeyCode.Equals(Keys.Return)) {
+      if (e.KeyCode.Equals(Keys.Return) && !variableName.Text.Equals("")) {
         String type = variableType.Text;
         String name = FirstToUpper(variableName.Text);
         Variables.Items.Add(name + "\t" + type);
@@ -151,8 +151,9 @@ namespace ClassGenerator {
       variableType.Text = "";
       variableName.Clear();
       Variables.Items.Clear();
-      // The default Id entry is restored regardless of the IdCheckbox state.
-      Variables.Items.Add("Id\tint");
+      // The default Id entry is restored while IdCheckbox is ticked.
+      if (IdCheckbox.Checked)
+        Variables.Items.Add("Id\tint");
     }
 
 
@@ -224,12 +225,13 @@ namespace ClassGenerator {
     public void AddGetHashCode(bool add) {
       if(add) {
         appendAndApeendline("public override int GetHashCode(){");
-        // The emitted code multiplies by 13 and adds each field hash, in list order.
+        // The emitted code multiplies by 13 and adds each field hash, in list order; a null field
+        // counts as 0.
         appendAndApeendline("\tint hash = 11;");
         for(int i = 0; i < Variables.Items.Count; ++i) {
           String temp = Variables.Items[i].ToString();
           String name = getNameOfParameter(temp);
-          appendAndApeendline("\thash = hash * 13 + " + name + ".GetHashCode();");
+          appendAndApeendline("\thash = hash * 13 + EqualityComparer<object>.Default.GetHashCode(" + name + ");");
         }
         appendAndApeendline("\treturn hash;");
         appendAndApeendline("}");
@@ -243,7 +245,7 @@ namespace ClassGenerator {
         appendAndApeendline("\t\treturn false;");
         // This line is emitted without the leading tab the surrounding lines use.
         appendAndApeendline(classNameTextBox.Text + " var = obj as " + classNameTextBox.Text+ ";");
-        appendAndApeendline("\tif(GetType() != var.GetType())");
+        appendAndApeendline("\tif(var == null || GetType() != var.GetType())");
         appendAndApeendline("\t\treturn false;");
         appendAndApeendline("\tif(GetHashCode() != var.GetHashCode())");
         appendAndApeendline("\t\treturn false;");

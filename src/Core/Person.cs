@@ -20,8 +20,8 @@ namespace Core {
 
     public override int GetHashCode() {
       // The seed 11 and the factor 13 match the template AddGetHashCode emits; a null Name or
-      // Address throws here.
-      return ((unchecked((11 * 13) + Id.GetHashCode()) * 13) + Name.GetHashCode()) * 13 + Address.GetHashCode();
+      // Address counts as 0.
+      return ((unchecked((11 * 13) + Id.GetHashCode()) * 13) + (Name == null ? 0 : Name.GetHashCode())) * 13 + (Address == null ? 0 : Address.GetHashCode());
     }
 
     public override bool Equals(Object obj) {

@@ -1,8 +1,10 @@
 using System;
+using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Microsoft.CSharp;
 using Xunit;
 
 namespace ClassGenerator.Tests {
@@ -75,6 +77,7 @@ namespace ClassGenerator.Tests {
       using (Form1 form = new Form1()) {
         AddProperty(form, "name", "string");
         AddProperty(form, "name", "string");
+        AddProperty(form, "", "int");
         Assert.Equal(new object[] { "Id\tint", "Name\tstring", "Name\tstring" }, Rows(form));
       }
       using (Form1 next = new Form1()) {
@@ -106,11 +109,16 @@ namespace ClassGenerator.Tests {
         Assert.Contains("public string Name { get; set; }", text);
         Assert.Contains("public Pet(int Id,string Name){", text);
         Assert.Contains("return \" Id : \" + Id + \" Name : \" + Name;", text);
-        Assert.Contains("hash = hash * 13 + Name.GetHashCode();", text);
+        Assert.Contains("hash = hash * 13 + EqualityComparer<object>.Default.GetHashCode(Name);", text);
         Assert.Contains("Name== var.Name;", text);
         Assert.Equal(text.Count(c => c == '{'), text.Count(c => c == '}'));
         Assert.Equal(new object[] { "Id\tint" }, Rows(form));
         Assert.Equal("", Field<TextBox>(form, "classNameTextBox").Text);
+        // The written class compiles; its Equals takes a null field and an object of another type.
+        Assembly pets = new CSharpCodeProvider().CompileAssemblyFromSource(
+          new CompilerParameters(new[] { "System.dll", "System.Core.dll", "System.Data.dll" }), text).CompiledAssembly;
+        Assert.True(pets.CreateInstance("Zoo.Pet").Equals(pets.CreateInstance("Zoo.Pet")));
+        Assert.False(pets.CreateInstance("Zoo.Pet").Equals("Pet"));
 
         Field<CheckBox>(form, "EqualsCheckBox").Checked = false;
         AddProperty(form, "age", "int");
