@@ -104,7 +104,7 @@ namespace ClassGenerator {
        }
     }
 
-    private void appendAndApeendline(String s) {
+    private void appendAndAppendLine(String s) {
       builder.Append(s);
       builder.AppendLine();
     }
@@ -117,16 +117,16 @@ namespace ClassGenerator {
       }
       AddLibraries();
       builder.AppendLine();
-      appendAndApeendline("namespace " + PackageNameTextBox.Text);
-      appendAndApeendline("{");
+      appendAndAppendLine("namespace " + PackageNameTextBox.Text);
+      appendAndAppendLine("{");
       builder.AppendLine();
-      appendAndApeendline("public class " + classNameTextBox.Text);
-      appendAndApeendline("{");
+      appendAndAppendLine("public class " + classNameTextBox.Text);
+      appendAndAppendLine("{");
       builder.AppendLine();
       AddVariables();
       builder.AppendLine();
-      appendAndApeendline("public " + classNameTextBox.Text + "(){");
-      appendAndApeendline("}");
+      appendAndAppendLine("public " + classNameTextBox.Text + "(){");
+      appendAndAppendLine("}");
       builder.AppendLine();
       AddFullConstructor(fullConstructorCheckBox.Checked);
       AddToString(ToStringCheckBox.Checked);
@@ -134,8 +134,8 @@ namespace ClassGenerator {
       AddEquals(EqualsCheckBox.Checked);
       builder.AppendLine();
       // Closes the generated class and namespace.
-      appendAndApeendline("}");
-      appendAndApeendline("}");
+      appendAndAppendLine("}");
+      appendAndAppendLine("}");
       SaveFileDialog sfd = new SaveFileDialog();
       sfd.DefaultExt = "cs";
       sfd.FileName = classNameTextBox.Text;
@@ -166,17 +166,17 @@ namespace ClassGenerator {
         // "Name\tstring" gives "string".
         String type = str.Substring(indexOfT).Trim();
         SqlCommand command = conn.CreateCommand();
-        appendAndApeendline("public " + type + " " + name + " { get; set; }");
+        appendAndAppendLine("public " + type + " " + name + " { get; set; }");
       }
     }
 
     private void AddLibraries() {
-      appendAndApeendline("using System;");
-      appendAndApeendline("using System.Collections.Generic;");
-      appendAndApeendline("using System.Data;");
-      appendAndApeendline("using System.Linq;");
-      appendAndApeendline("using System.Text;");
-      appendAndApeendline("using System.Threading.Tasks;");
+      appendAndAppendLine("using System;");
+      appendAndAppendLine("using System.Collections.Generic;");
+      appendAndAppendLine("using System.Data;");
+      appendAndAppendLine("using System.Linq;");
+      appendAndAppendLine("using System.Text;");
+      appendAndAppendLine("using System.Threading.Tasks;");
     }
 
 
@@ -194,21 +194,21 @@ namespace ClassGenerator {
           if (i < Variables.Items.Count - 1)
             builder.Append(",");
         }
-        appendAndApeendline("){");
+        appendAndAppendLine("){");
         for (int i = 0; i < Variables.Items.Count; ++i) {
           String temp = Variables.Items[i].ToString();
           String name = getNameOfParameter(temp);
           int indexOfT = getIndexOfT(temp);
           String type = temp.Substring(indexOfT).Trim();
-          appendAndApeendline("\tthis." + name + " = " + name + ";");
+          appendAndAppendLine("\tthis." + name + " = " + name + ";");
         }
-        appendAndApeendline("}");
+        appendAndAppendLine("}");
       }
     }
 
     public void AddToString(bool add) {
       if(add) {
-        appendAndApeendline("public override string ToString(){");
+        appendAndAppendLine("public override string ToString(){");
         builder.Append("\treturn ");
         for (int i = 0; i < Variables.Items.Count; ++i) {
           String temp = Variables.Items[i].ToString();
@@ -217,40 +217,40 @@ namespace ClassGenerator {
           if (i < Variables.Items.Count - 1)
             builder.Append(" + ");
         }
-        appendAndApeendline(";");
-        appendAndApeendline("}");
+        appendAndAppendLine(";");
+        appendAndAppendLine("}");
       }
     }
 
     public void AddGetHashCode(bool add) {
       if(add) {
-        appendAndApeendline("public override int GetHashCode(){");
+        appendAndAppendLine("public override int GetHashCode(){");
         // The emitted code multiplies by 13 and adds each field hash, in list order; a null field
         // counts as 0.
-        appendAndApeendline("\tint hash = 11;");
+        appendAndAppendLine("\tint hash = 11;");
         for(int i = 0; i < Variables.Items.Count; ++i) {
           String temp = Variables.Items[i].ToString();
           String name = getNameOfParameter(temp);
-          appendAndApeendline("\thash = hash * 13 + EqualityComparer<object>.Default.GetHashCode(" + name + ");");
+          appendAndAppendLine("\thash = hash * 13 + EqualityComparer<object>.Default.GetHashCode(" + name + ");");
         }
-        appendAndApeendline("\treturn hash;");
-        appendAndApeendline("}");
+        appendAndAppendLine("\treturn hash;");
+        appendAndAppendLine("}");
       }
     }
 
     public void AddEquals(bool add) {
       if (add) {
-        appendAndApeendline("public override bool Equals(object obj){");
-        appendAndApeendline("\tif(obj == null)");
-        appendAndApeendline("\t\treturn false;");
+        appendAndAppendLine("public override bool Equals(object obj){");
+        appendAndAppendLine("\tif(obj == null)");
+        appendAndAppendLine("\t\treturn false;");
         // This line is emitted without the leading tab the surrounding lines use.
-        appendAndApeendline(classNameTextBox.Text + " var = obj as " + classNameTextBox.Text+ ";");
-        appendAndApeendline("\tif(var == null || GetType() != var.GetType())");
-        appendAndApeendline("\t\treturn false;");
-        appendAndApeendline("\tif(GetHashCode() != var.GetHashCode())");
-        appendAndApeendline("\t\treturn false;");
-        appendAndApeendline("\tif(this == var)");
-        appendAndApeendline("\t\treturn true;");
+        appendAndAppendLine(classNameTextBox.Text + " var = obj as " + classNameTextBox.Text+ ";");
+        appendAndAppendLine("\tif(var == null || GetType() != var.GetType())");
+        appendAndAppendLine("\t\treturn false;");
+        appendAndAppendLine("\tif(GetHashCode() != var.GetHashCode())");
+        appendAndAppendLine("\t\treturn false;");
+        appendAndAppendLine("\tif(this == var)");
+        appendAndAppendLine("\t\treturn true;");
         builder.AppendLine();
         builder.Append("\t\treturn ");
         for(int i = 0; i < Variables.Items.Count; ++i) {
@@ -267,10 +267,10 @@ namespace ClassGenerator {
           else
             builder.Append( name + ".Equals(var."+ name +")");
           if (i < Variables.Items.Count - 1)
-            appendAndApeendline(" &&  ");
+            appendAndAppendLine(" &&  ");
         }
-        appendAndApeendline(";");
-        appendAndApeendline("}");
+        appendAndAppendLine(";");
+        appendAndAppendLine("}");
       }
     }
 
