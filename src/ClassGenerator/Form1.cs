@@ -161,10 +161,10 @@ namespace ClassGenerator {
       foreach (Object temp in Variables.Items) {
         String str = temp.ToString();
         String name = getNameOfParameter(str);
-        int indexOfT = getIndexOfT(str);
+        int indexOfTab = getIndexOfTab(str);
         // Items have the form "Name\tType"; the type starts at the tab and Trim drops it, e.g.
         // "Name\tstring" gives "string".
-        String type = str.Substring(indexOfT).Trim();
+        String type = str.Substring(indexOfTab).Trim();
         SqlCommand command = conn.CreateCommand();
         appendAndAppendLine("public " + type + " " + name + " { get; set; }");
       }
@@ -188,8 +188,8 @@ namespace ClassGenerator {
         for (int i = 0; i < Variables.Items.Count; ++i) {
           String temp = Variables.Items[i].ToString();
           String name = getNameOfParameter(temp);
-          int indexOfT = getIndexOfT(temp);
-          String type = temp.Substring(indexOfT).Trim();
+          int indexOfTab = getIndexOfTab(temp);
+          String type = temp.Substring(indexOfTab).Trim();
           builder.Append(type + " " + name);
           if (i < Variables.Items.Count - 1)
             builder.Append(",");
@@ -198,8 +198,8 @@ namespace ClassGenerator {
         for (int i = 0; i < Variables.Items.Count; ++i) {
           String temp = Variables.Items[i].ToString();
           String name = getNameOfParameter(temp);
-          int indexOfT = getIndexOfT(temp);
-          String type = temp.Substring(indexOfT).Trim();
+          int indexOfTab = getIndexOfTab(temp);
+          String type = temp.Substring(indexOfTab).Trim();
           appendAndAppendLine("\tthis." + name + " = " + name + ";");
         }
         appendAndAppendLine("}");
@@ -259,8 +259,8 @@ namespace ClassGenerator {
 
           String temp = Variables.Items[i].ToString();
           String name = getNameOfParameter(temp);
-          int indexOfT = getIndexOfT(temp);
-          String type = temp.Substring(indexOfT).Trim();
+          int indexOfTab = getIndexOfTab(temp);
+          String type = temp.Substring(indexOfTab).Trim();
           // Types already in the type list are compared with ==, others through Equals.
           if (variableType.Items.Contains(type))
             builder.Append(name + "== var." + name);
@@ -282,13 +282,13 @@ namespace ClassGenerator {
     }
 
     private String getNameOfParameter(String temp) {
-      int indexOfT = getIndexOfT(temp);
+      int indexOfTab = getIndexOfTab(temp);
       // Everything before the first tab, trimmed; an item without a tab gives an index of -1 and
       // Substring throws.
-      return temp.Substring(0, indexOfT).Trim();
+      return temp.Substring(0, indexOfTab).Trim();
     }
 
-    private int getIndexOfT(String temp) {
+    private int getIndexOfTab(String temp) {
       return temp.IndexOf("\t");
     }
 
