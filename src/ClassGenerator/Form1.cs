@@ -165,7 +165,6 @@ namespace ClassGenerator {
         // Items have the form "Name\tType"; the type starts at the tab and Trim drops it, e.g.
         // "Name\tstring" gives "string".
         String type = str.Substring(indexOfTab).Trim();
-        SqlCommand command = conn.CreateCommand();
         appendAndAppendLine("public " + type + " " + name + " { get; set; }");
       }
     }
@@ -198,8 +197,6 @@ namespace ClassGenerator {
         for (int i = 0; i < Variables.Items.Count; ++i) {
           String temp = Variables.Items[i].ToString();
           String name = getNameOfParameter(temp);
-          int indexOfTab = getIndexOfTab(temp);
-          String type = temp.Substring(indexOfTab).Trim();
           appendAndAppendLine("\tthis." + name + " = " + name + ";");
         }
         appendAndAppendLine("}");
